@@ -9,19 +9,14 @@ public class MainMenuTests
     [Fact]
     public void TopBarShowsLevelAndCarriesSurplusXpOnLevelUp()
     {
-        EngineHost.Reset(null);
+        Play.Boot();
         PlayerPrefs.SetInt("xplevel", 3);
         PlayerPrefs.SetInt("xp", 70);
-        TopBar bar = new GameObject("TopBar").AddComponent<TopBar>();
-        bar.xpBar = new GameObject("xpBar").AddComponent<Image>();
-        bar.experienceText = new GameObject("level").AddComponent<Text>();
-        bar.gold = new GameObject("gold").AddComponent<Text>();
-        bar.cash = new GameObject("cash").AddComponent<Text>();
 
-        EngineHost.Run(2);
+        Play.Open("MainMenu");
 
-        Assert.Equal("Level 4", bar.experienceText.text);
-        Assert.Equal(0.125f, bar.xpBar.fillAmount);
+        Assert.Equal("Level 4", Play.Get<Text>("experienceText").text);
+        Assert.Equal(0.125f, Play.Get<Image>("xpBar").fillAmount);
         Assert.Equal(10, PlayerPrefs.GetInt("xp"));
     }
 }

@@ -1,0 +1,17 @@
+using UnityEngine;
+
+/// <summary>Starts a scene of the example's build list on a clean save made by the test.</summary>
+static class Play
+{
+    public static void Boot() { Scenes.Boot(null); }
+
+    public static void Open(string scene, int frames = 2)
+    {
+        Scenes.Open(scene);
+        EngineHost.Run(frames);
+    }
+
+    public static GameObject Obj(string name) { return EngineHost.Find(name); }
+    public static T Get<T>(string name) { return EngineHost.Find(name).GetComponent<T>(); }
+    public static bool Shown(string name) { return EngineHost.Find(name).activeInHierarchy; }
+}
