@@ -65,9 +65,8 @@ public class LevelsHandler : MonoBehaviour {
         // Cleared on every Start, so a fresh load of the screen refreshes the description once
         // more.
         lulKam = false;
-        // Each region key gets its own description or lock setup before the shared backdrop and
-        // lock icons are applied. For region 3 only the lock state is set here; its text is filled
-        // when a level button or the Previous/Next buttons are used.
+        // Each region key gets its own description before the shared backdrop and lock icons are
+        // applied.
         if (PlayerPrefs.GetInt("selectedregion")==1)
         {
             TrainYardDescriptionAndOtherStuffHandler();
@@ -78,7 +77,7 @@ public class LevelsHandler : MonoBehaviour {
         }
         if (PlayerPrefs.GetInt("selectedregion") == 3)
         {
-            LockPrefsForDestroyedCity();
+            DestroyedCityDescriptionAndOtherStuffHandler();
         }
         // RegionHandler and StartingPrefsfunction run after the region-specific setup and are
         // independent of levelNumber.
@@ -128,11 +127,19 @@ public class LevelsHandler : MonoBehaviour {
             
             
         }
-        // The train-yard lock state is reapplied every frame, so the highlight follows levelNumber
-        // however it changed. The ship and city lock methods are not called here.
+        // The lock state of the stored region is reapplied every frame, so the highlight and the
+        // Start button follow levelNumber however it changed.
         if(PlayerPrefs.GetInt("selectedregion")==1)
         {
             LockPrefsForTrainStation();
+        }
+        if(PlayerPrefs.GetInt("selectedregion")==2)
+        {
+            LockPrefsForShip();
+        }
+        if(PlayerPrefs.GetInt("selectedregion")==3)
+        {
+            LockPrefsForDestroyedCity();
         }
         
         // Spins the loading icon by 5 degrees per frame. Its speed therefore depends on frame
@@ -229,7 +236,7 @@ public class LevelsHandler : MonoBehaviour {
                 goldReward.text = "175";
                 energyRequired.text = "2";
                 xpRequired.text = "2";
-                weaponRequired.text = "CTIER <color=orange>1</color> WEAPON";
+                weaponRequired.text = "TIER <color=orange>1</color> WEAPON";
                 energyToDeduct = 2;
                 xpLevelRequired = 2;
                 gunsLevelRequired = 1;
@@ -339,7 +346,7 @@ public class LevelsHandler : MonoBehaviour {
                 numberOfLevels.text = "6 / 15";
                 missionText.text = "<color=orange>HOSTAGE</color> SITUATION";
                 descriptionText.text = "A TERRORIST IS USING A MAN AS A <color=orange>HUMAN SHIELD</color> AND TRYING TO ESCAPE... <color=orange>SHOOT THE TERRORIST</color>, BUT BE VERY CAREFUL !!!";
-                mainObjective.text = "KILL THE <color=orange>TERRORRIST</color>...";
+                mainObjective.text = "KILL THE <color=orange>TERRORIST</color>...";
                 
                 cashReward.text = "2000";
                 goldReward.text = "225";
@@ -506,7 +513,7 @@ public class LevelsHandler : MonoBehaviour {
             {
                 numberOfLevels.text = "3 / 10";
                 missionText.text = "<color=orange>EXPLODING</color> BARRELS";
-                descriptionText.text = "<color=orange>FOUR GUARDS</color> ARE COVERING THE <color=orange>DECK</color> OF THE SHIP, SHOOT THE <color=orange>BAREEL</color> CLOSE TO THEM TO <color=orange>KILL</color> THEM INSTANTLY, AND WHEN THE OTHER <color=orange>TWO GUARDS</color> GET CLOSE TO THE <color=orange>SECOND BARREL</color>, SHOOT IT TO KILL THEM TOO...";
+                descriptionText.text = "<color=orange>FOUR GUARDS</color> ARE COVERING THE <color=orange>DECK</color> OF THE SHIP, SHOOT THE <color=orange>BARREL</color> CLOSE TO THEM TO <color=orange>KILL</color> THEM INSTANTLY, AND WHEN THE OTHER <color=orange>TWO GUARDS</color> GET CLOSE TO THE <color=orange>SECOND BARREL</color>, SHOOT IT TO KILL THEM TOO...";
                 mainObjective.text = "SHOOT <color=orange>BARRELS</color> TO KILL <color=orange>GUARDS</color>!!!";
                
                 cashReward.text = "1550";
@@ -515,9 +522,9 @@ public class LevelsHandler : MonoBehaviour {
                 xpRequired.text = "4";
                 weaponRequired.text = "TIER <color=orange>2</color> WEAPON";
                 energyToDeduct = 1;
-                // xpLevelRequired here is what NextButton compares against "xplevel"; the
-                // displayed xpRequired text is independent of it.
-                xpLevelRequired = 2;
+                // xpLevelRequired here is what NextButton compares against "xplevel"; it matches
+                // the displayed xpRequired text.
+                xpLevelRequired = 4;
                 gunsLevelRequired = 2;
 
             }
@@ -682,7 +689,7 @@ public class LevelsHandler : MonoBehaviour {
             {
                 numberOfLevels.text = "3 / 9";
                 missionText.text = "<color=orange>SPOTTED</color> ";
-                descriptionText.text = "<color=orange>ZOMBIES</color> HAVE SEEN YOU, AND MOVING IN YOUR DIRECTION, <color=orange.PROTECT YOURSELF</color> !!!";
+                descriptionText.text = "<color=orange>ZOMBIES</color> HAVE SEEN YOU, AND MOVING IN YOUR DIRECTION, <color=orange>PROTECT YOURSELF</color> !!!";
                 mainObjective.text = "KILL 3 <color=orange>ZOMBIES</color>";
                
                 cashReward.text = "4000";
@@ -715,7 +722,7 @@ public class LevelsHandler : MonoBehaviour {
             {
                 numberOfLevels.text = "5 / 9";
                 missionText.text = "<color=orange>ZOMBIE</color> HERD";
-                descriptionText.text = "A <color=orange>HRED OF ZOMBIES</color. IS MOVING TOWARDS YOU LUCKILY THERE IS A <color=orange>BARREL</color> FULL F FUEL ON THE ROAD <color=orange>SHOOT IT</color> TO KILL ALL OF THEM...";
+                descriptionText.text = "A <color=orange>HERD OF ZOMBIES</color> IS MOVING TOWARDS YOU LUCKILY THERE IS A <color=orange>BARREL</color> FULL OF FUEL ON THE ROAD <color=orange>SHOOT IT</color> TO KILL ALL OF THEM...";
                 mainObjective.text = "BLOW THE <color=orange>BARREL</color>!!!";
                 
                 cashReward.text = "4500";
@@ -732,7 +739,7 @@ public class LevelsHandler : MonoBehaviour {
                 numberOfLevels.text = "6 / 9";
                 missionText.text = "THE <color=orange>TWO MEN</color>";
                 descriptionText.text = "CIVILIANS <color=orange>STRANDED AND SURROUNDED</color> BY ZOMBIES, <color=orange>SAVE THEM</color> DONT LET THEM GET HURT...";
-                mainObjective.text = "SHOOT AND <color=orange>KILL THE ZOMMBIES</color. QUICKLY!!!";
+                mainObjective.text = "SHOOT AND <color=orange>KILL THE ZOMBIES</color> QUICKLY!!!";
                 
                 cashReward.text = "4800";
                 goldReward.text = "5";
@@ -748,7 +755,7 @@ public class LevelsHandler : MonoBehaviour {
                 numberOfLevels.text = "7 / 9";
                 missionText.text = "THE <color=orange>FAMILY</color>";
                 descriptionText.text = "A <color=orange>CAR BROKE DOWN</color> IN THE MIDDLE OF THE ROAD <color=orange>SHOOT THE ZOMBIES</color> BEFORE THEY DESTROY THE CAR AND PEOPLE WITHIN...";
-                mainObjective.text = "SHOOT AND <color=orange>KILL THE ZOMMBIES</color. QUICKLY!!!";
+                mainObjective.text = "SHOOT AND <color=orange>KILL THE ZOMBIES</color> QUICKLY!!!";
                 
                 cashReward.text = "5000";
                 goldReward.text = "5";
@@ -796,8 +803,8 @@ public class LevelsHandler : MonoBehaviour {
 
     /// <summary>
     /// Moves to the following mission in the current region, stopping at 15, 10 or 9. The panel is
-    /// refreshed even when the cap holds the number in place. Lock visuals for region 1 follow on
-    /// the next Update.
+    /// refreshed even when the cap holds the number in place. Lock visuals follow on the next
+    /// Update.
     /// </summary>
     public void LevelNextButton()
     {
@@ -1790,7 +1797,7 @@ public class LevelsHandler : MonoBehaviour {
     /// <summary>
     /// Level button handlers. Each one sets levelNumber to its slot and refreshes the panel for the
     /// stored region. Regions other than 1 to 3 do nothing. None of them reapply the lock state
-    /// directly. For region 1, Update does that on the next frame.
+    /// directly; Update does that on the next frame.
     /// </summary>
     public void Level1Func()
     {

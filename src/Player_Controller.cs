@@ -242,7 +242,7 @@ public class Player_Controller : MonoBehaviour {
 	void ZoomFillerValue()
 	{
 		// Maps slider value to filler steps, e.g. 23 gives 0.3; 5 is checked last so it overrides
-		// the 0.8 from the 4-9 band.
+		// the 0.9 from the 4-9 band.
 		if (zoomSlide.value == 30) {
 			zoomFiller.fillAmount = 0f;
 		}
@@ -271,7 +271,7 @@ public class Player_Controller : MonoBehaviour {
 			zoomFiller.fillAmount = 0.8f;
 		}
 		if (zoomSlide.value <= 9 && zoomSlide.value >= 4) {
-			zoomFiller.fillAmount = 0.8f;
+			zoomFiller.fillAmount = 0.9f;
 		}
 		if (zoomSlide.value == 5) {
 			zoomFiller.fillAmount = 1f;

@@ -903,7 +903,7 @@ public partial class RegionSelection : MonoBehaviour
 			// Mission 16 is gated by key "mission16" and lock16.
 			case 16:
 				missionName.text = "PABLO";
-				missionDetails.text = "Your Next Targer Is Pable, He is Wearing Green Shirt, Look For Him And Eliminate Him...";
+				missionDetails.text = "Your Next Target Is Pablo, He is Wearing Green Shirt, Look For Him And Eliminate Him...";
 				mainObjective.text = "Shoot Pablo In Green Shirt";
 				cashReward.text = "500";
 				goldReward.text = "50";
@@ -1191,7 +1191,7 @@ public partial class RegionSelection : MonoBehaviour
 			case 21:
 				missionName.text = "ENEMY ALERTED";
 				missionDetails.text = "An OutPost Of Enemies Is Alerted About Your Pressence, Kill The Guards...";
-				mainObjective.text = "Shoot TheTterrorists";
+				mainObjective.text = "Shoot The Terrorists";
 				cashReward.text = "500";
 				goldReward.text = "50";
 				energyRequired.text = "1";

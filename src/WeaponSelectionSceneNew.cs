@@ -501,7 +501,7 @@ public class WeaponSelectionSceneNew : MonoBehaviour
                 buyImage.sprite = gun5Img;
                 cashPrice.text = "100";
                 goldPrice.text = "100";
-                BuyTitleText.text = "DMR500";
+                BuyTitleText.text = "DMR25";
                 break;
             case 6:
                 buyPanel.Show();
