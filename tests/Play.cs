@@ -11,6 +11,13 @@ static class Play
         EngineHost.Run(frames);
     }
 
+    /// <summary>Runs frames until `seconds` of game (scaled) time have passed.</summary>
+    public static void Wait(float seconds)
+    {
+        float end = Time.time + seconds;
+        for (int i = 0; i < 100000 && Time.time < end; i++) EngineHost.Frame();
+    }
+
     public static GameObject Obj(string name) { return EngineHost.Find(name); }
     public static T Get<T>(string name) { return EngineHost.Find(name).GetComponent<T>(); }
     public static bool Shown(string name) { return EngineHost.Find(name).activeInHierarchy; }
