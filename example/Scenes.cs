@@ -129,20 +129,21 @@ public static class Scenes
     static void Weapons3D()
     {
         Transform canvas = Obj("Canvas").transform;
-        GameObject rotatePoint = Obj("CameraRotatePoint");
+        GameObject gunsAndAmbiance = Obj("GunsAndAmbiance");
+        GameObject rotatePoint = Obj("CameraRotatePoint", gunsAndAmbiance.transform);
         WeaponSelectionCameraRotate rotate = rotatePoint.AddComponent<WeaponSelectionCameraRotate>();
         rotate.orbitSpeed = 1;
         Wire(rotate, 0);
-        GameObject initialCamera = Obj("InitialCamera", rotatePoint.transform, true, 0, 1, -10);
+        GameObject initialCamera = Obj("InitialCamera", null, true, 0, 1, -10);
         initialCamera.AddComponent<Camera>();
-        GameObject focusedCamera = Obj("FocusedCamera", rotatePoint.transform, false, 0, 1, -5);
+        GameObject focusedCamera = Obj("FocusedCamera", null, false, 0, 1, -5);
         focusedCamera.AddComponent<Camera>();
 
         GameObject mainPanel = Obj("MainPanel", canvas);
         GameObject weaponsPanel = Obj("WeaponsPanel", mainPanel.transform);
         GameObject upgradesPanel = Obj("UpgradesPanel", canvas, false);
 
-        WeaponSelectionSceneNew s = Add<WeaponSelectionSceneNew>("WeaponSelectionSceneNew", weaponsPanel.transform);
+        WeaponSelectionSceneNew s = Add<WeaponSelectionSceneNew>("WeaponSelectionSceneNew", canvas);
         s.weaponsPanel = weaponsPanel;
         s.upgradesPanel = upgradesPanel;
         s.mainPanel = mainPanel.AddComponent<UIController>();
@@ -152,13 +153,13 @@ public static class Scenes
         s.focusedCamera = focusedCamera;
         s.cameraRotatePoint = rotatePoint;
         s.initcameraPoint = Obj("InitCameraPoint", null, true, 0, 1, -10);
-        s.gunsAndAmbiance = Obj("GunsAndAmbiance");
+        s.gunsAndAmbiance = gunsAndAmbiance;
         s.cameraInitailPoint = Obj("CameraInitialPoint").transform;
         s.cameraFocusedPoint = Obj("CameraFocusedPoint", null, true, 0, 0, -4).transform;
         s.weaponScroll = Add<Scrollbar>("WeaponScroll", weaponsPanel.transform);
         s.weaponScroll.value = 0.85f;
         s.guns = new GameObject[6];
-        for (int i = 0; i < 6; i++) s.guns[i] = Obj("Gun" + (i + 1), s.gunsAndAmbiance.transform, i == 0);
+        for (int i = 0; i < 6; i++) s.guns[i] = Obj("Gun" + (i + 1), rotatePoint.transform, i == 0);
         Wire(s, 6, "animationCloseButton", "lock2", "lock3", "lock4", "lock5", "lock6", "selectedGunsImages");
         s.selectedGunsImages[0].SetActive(true);
 
