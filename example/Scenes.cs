@@ -208,7 +208,7 @@ public static class Scenes
     {
         Rig(out Transform prefabs);
         Chapter1CompletionHandler c = Add<Chapter1CompletionHandler>("Chapter1Completion");
-        FieldInfo[] fields = typeof(Chapter1CompletionHandler).GetFields();
+        FieldInfo[] fields = typeof(Chapter1CompletionHandler).GetFields().Where(f => f.FieldType == typeof(CharacterGenericHandler)).ToArray();
         for (int i = 0; i < fields.Length; i++) fields[i].SetValue(c, Target("Target" + (i + 1), 6 * i));
         Effects(prefabs);
     }

@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using UnityEngine;
 
 /// <summary>Starts a scene of the example's build list on a clean save made by the test.</summary>
@@ -18,7 +20,20 @@ static class Play
         for (int i = 0; i < 100000 && Time.time < end; i++) EngineHost.Frame();
     }
 
-    public static GameObject Obj(string name) { return EngineHost.Find(name); }
-    public static T Get<T>(string name) { return EngineHost.Find(name).GetComponent<T>(); }
-    public static bool Shown(string name) { return EngineHost.Find(name).activeInHierarchy; }
+    /// <summary>Runs frames until the condition holds, at most `seconds` of game time; says whether it held.</summary>
+    public static bool Until(Func<bool> condition, float seconds = 30)
+    {
+        float end = Time.time + seconds;
+        while (!condition() && Time.time < end) EngineHost.Frame();
+        return condition();
+    }
+
+    /// <summary>The live object of that name, before a hidden one or a prefab's.</summary>
+    public static GameObject Obj(string name)
+    {
+        return EngineHost.Objects.FirstOrDefault(o => o.name == name && o.activeInHierarchy) ?? EngineHost.Find(name);
+    }
+
+    public static T Get<T>(string name) { return Obj(name).GetComponent<T>(); }
+    public static bool Shown(string name) { GameObject o = Obj(name); return o != null && o.activeInHierarchy; }
 }
