@@ -129,7 +129,7 @@ public class StationTests
     }
 
     [Theory]
-    [InlineData(3, 1, 1, 5, "YOUR <color=orange>EXPERIENCE LEVEL</color> IS NOT HIGH ENOUGH")]
+    [InlineData(2, 3, 3, 5, "YOUR <color=orange>EXPERIENCE LEVEL</color> IS NOT HIGH ENOUGH")]
     [InlineData(3, 1, 6, 0, "YOUR <color=orange>EXPERIENCE LEVEL</color> IS NOT HIGH ENOUGH")]
     [InlineData(1, 6, 9, 5, "YOU MUST SELECT <color=orange>TIER 2 WEAPON</color>")]
     public void StartIsRefusedWithTooLittleXpOrEnergyOrTheWrongTier(int region, int level, int xp, int energy, string error)
@@ -138,7 +138,8 @@ public class StationTests
         PlayerPrefs.SetInt("xplevel", xp);
         PlayerPrefs.SetInt("energy", energy);
         PlayerPrefs.SetInt("trainyard6", 1);
-        if (level == 6) Levels().Level6Func();
+        PlayerPrefs.SetInt("ship3", 1);
+        typeof(LevelsHandler).GetMethod("Level" + level + "Func").Invoke(Levels(), null);
         EngineHost.Run(1);
 
         Levels().NextButton();
@@ -149,22 +150,6 @@ public class StationTests
         Assert.Equal(energy, PlayerPrefs.GetInt("energy"));
         Levels().CloseError();
         Assert.False(Play.Shown("errorPanel"));
-    }
-
-    [Fact]
-    public void ShipMissionThreeNeedsTheLevelItShows()
-    {
-        Open(2);
-        PlayerPrefs.SetInt("ship3", 1);
-        PlayerPrefs.SetInt("energy", 5);
-        PlayerPrefs.SetInt("xplevel", 3);
-        Levels().Level3Func();
-        EngineHost.Run(1);
-
-        Levels().NextButton();
-
-        Assert.True(Play.Shown("errorPanel"));
-        Assert.Equal(5, PlayerPrefs.GetInt("energy"));
     }
 
     [Fact]
