@@ -33,14 +33,12 @@ namespace UnityEngine
     public class Animation : Behaviour
     {
         public float clipLength = 1f;
-        public string playing = "";
         double until = double.NegativeInfinity;
 
         public bool isPlaying { get { return EngineHost.time < until; } }
 
         public bool Play(string animation)
         {
-            playing = animation;
             until = EngineHost.time + clipLength;
             return true;
         }

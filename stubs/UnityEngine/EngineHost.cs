@@ -387,7 +387,7 @@ namespace UnityEngine
         public static void Log(object message) { EngineHost.Log?.Invoke(message == null ? "Null" : message.ToString()); }
     }
 
-    public enum KeyCode { None, Space, A }
+    public enum KeyCode { Space, A }
 
     public static class Input
     {

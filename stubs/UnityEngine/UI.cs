@@ -40,6 +40,7 @@ namespace UnityEngine.UI
 
 namespace UnityEngine.Advertisements
 {
-    // Only a using line names this namespace.
+    // Only a using line names this namespace; a namespace with no type in it is not seen across
+    // assemblies, so it holds this one.
     internal static class Unused { }
 }
