@@ -58,9 +58,14 @@ public static class Program
         switch (w[0])
         {
             case "run":
-                int scene = EngineHost.SceneIndex;
-                EngineHost.Run(w.Length > 1 ? int.Parse(w[1]) : 1);
-                return EngineHost.SceneIndex != scene ? "scene " + EngineHost.SceneName + " (" + EngineHost.SceneIndex + ")\n" : "";
+                StringBuilder loads = new StringBuilder();
+                for (int i = w.Length > 1 ? int.Parse(w[1]) : 1; i > 0; i--)
+                {
+                    int scene = EngineHost.SceneIndex;
+                    EngineHost.Frame();
+                    if (EngineHost.SceneIndex != scene) loads.Append("scene " + EngineHost.SceneName + " (" + EngineHost.SceneIndex + ")\n");
+                }
+                return loads.ToString();
             case "key":
                 EngineHost.PressKey(Enum.Parse<KeyCode>(w[1]));
                 return "";
