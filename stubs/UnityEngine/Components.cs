@@ -67,10 +67,9 @@ namespace UnityEngine
     public class AudioSource : Behaviour
     {
         public AudioClip clip;
-        public bool isPlaying;
 
-        public void Play() { isPlaying = true; EngineHost.Sounds.Add(name + ": " + (clip == null ? "" : clip.name)); }
-        public void Stop() { isPlaying = false; }
+        public void Play() { EngineHost.Sounds.Add(name + ": " + (clip == null ? "" : clip.name)); }
+        public void Stop() { }
         public void PlayOneShot(AudioClip clip) { EngineHost.Sounds.Add(name + ": " + (clip == null ? "" : clip.name)); }
     }
 
@@ -88,7 +87,7 @@ namespace UnityEngine.AI
     public class NavMeshAgent : Behaviour
     {
         public float speed = 3.5f;
-        public Vector3 destination;
+        Vector3 destination;
         bool hasPath;
 
         public bool SetDestination(Vector3 target) { destination = target; hasPath = true; return true; }

@@ -102,8 +102,7 @@ namespace UnityEngine
             keysDown.UnionWith(keysPressed);
             keysPressed.Clear();
             int rate = Application.targetFrameRate > 0 ? Application.targetFrameRate : 60;
-            Time.unscaledDelta = 1f / rate;
-            Time.frameDelta = Time.unscaledDelta * Time.timeScale;
+            Time.frameDelta = Time.timeScale / rate;
             time += Time.frameDelta;
 
             fixedAccumulator += Time.frameDelta;
@@ -357,7 +356,7 @@ namespace UnityEngine
 
     public static class Time
     {
-        internal static float unscaledDelta = 1f / 60f, frameDelta;
+        internal static float frameDelta;
         public static float timeScale = 1f;
         public static float fixedDeltaTime { get { return 0.02f; } }
         /// <summary>The frame's scaled step; inside FixedUpdate, the fixed step, as in Unity.</summary>
