@@ -913,7 +913,7 @@ public class WeaponSelection : MonoBehaviour {
 			StartCoroutine(NextLevelStupidShit());
 
 			// Each forward stop is the next gun's position. Gun 9 has no case, so forward does
-			// nothing at the end of the strip. selectedGun itself is not changed here.
+			// nothing at the end of the strip. selectedGun itself steps in NextLevelStupidShit.
 			switch(selectedGun){
 
 				case 1:
@@ -1107,12 +1107,19 @@ public class WeaponSelection : MonoBehaviour {
     }
 
 	/// <summary>
-	/// Same pattern for the arrow buttons: both direction flags are cleared 0.25 s after start,
+	/// Same pattern for the arrow buttons: 0.25 s after start, the first run to finish moves
+	/// selectedGun one gun the way the strip went (from 1 to 9) and clears both direction flags,
 	/// which ends the stepping in GunsTransitionsOnButtons.
 	/// </summary>
 	private IEnumerator NextLevelStupidShit(){
 		if(moveForward || moveBackward){
 			yield return new WaitForSeconds(0.25f);
+			if(moveForward && selectedGun < 9){
+				selectedGun++;
+			}
+			if(moveBackward && selectedGun > 1){
+				selectedGun--;
+			}
 			moveForward = false;
 			moveBackward = false;
 		}

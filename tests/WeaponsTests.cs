@@ -67,9 +67,22 @@ public class WeaponSelectionTests
         Screen().NextGunFunction();
         Play.Wait(1);
         Assert.Equal(0.11f, Play.Get<Scrollbar>("gunScroll").value, 3);
+        Assert.Equal("TAC-330", Play.Get<Text>("name").text);
+        Assert.Equal("TIER 2", Play.Get<Text>("tier").text);
+        Assert.True(Play.Shown("gunPreviousButton"));
         Screen().PreviousGunFunction();
         Play.Wait(1);
-        Assert.Equal(0.11f, Play.Get<Scrollbar>("gunScroll").value, 3);
+        Assert.Equal(0f, Play.Get<Scrollbar>("gunScroll").value, 3);
+        Assert.Equal("XM-109", Play.Get<Text>("name").text);
+
+        Screen().NextGunFunction();
+        Play.Wait(1);
+        Screen().NextGunFunction();
+        Play.Wait(1);
+        Assert.Equal("XM-200", Play.Get<Text>("name").text);
+        Screen().BuyGunGenericButton();
+        Assert.True(Play.Shown("buyPanel"));
+        Assert.Equal("XM-200", Play.Get<Text>("buyGunName").text);
 
         Screen().BackButton();
         Assert.True(Play.Shown("loadingPanel"));
