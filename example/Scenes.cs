@@ -120,7 +120,7 @@ public static class Scenes
     static void Station()
     {
         LevelsHandler l = Add<LevelsHandler>("LevelsHandler", Obj("Canvas").transform);
-        Wire(l, 15, "errorPanel", "loadingPanel", "loadingImage", "inAppPanel", "getEnergyPanel", "region1Locked");
+        Wire(l, 15, "errorPanel", "loadingPanel", "loadingImage", "inAppPanel", "getEnergyPanel", "region1Selected", "region1Unlocked", "region1Locked");
     }
 
     static readonly string[] GunNames = { "Xm109_Unselected", "Tac330_Unselected", "Xm500_Unselected", "Cheyatam200_Unselected", "Dmr25_Unselected", "Dsr50_Unselected", "Dummy" };
