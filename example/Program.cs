@@ -73,7 +73,7 @@ public static class Program
                 InputManager.SetAxis(w[1], w[2], float.Parse(w[3]));
                 return "";
             case "press":
-                return Press(w[1], w.Length > 2 ? string.Join(" ", w.Skip(2)) : null);
+                return Press(w[1], w.Length > 2 ? string.Join(" ", w.Skip(2)) : "");
             case "slider":
                 GameObject go = Find(w[1]);
                 if (go.GetComponent<Slider>() is Slider slider) slider.value = float.Parse(w[2]);
@@ -88,9 +88,10 @@ public static class Program
                 return string.Concat(PlayerPrefs.All.Select(p => p.Key + " = " + p.Value + "\n"));
             case "static":
                 int dot = w[1].LastIndexOf('.');
-                Type type = typeof(TopBar).Assembly.GetType(w[1].Substring(0, dot)) ?? throw new ArgumentException("no class " + w[1].Substring(0, dot));
-                FieldInfo field = type.GetField(w[1].Substring(dot + 1), BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic) ?? throw new ArgumentException("no static field " + w[1]);
-                return w[1] + " = " + field.GetValue(null) + "\n";
+                string className = w[1].Substring(0, dot);
+                Type type = typeof(TopBar).Assembly.GetType(className) ?? typeof(GameObject).Assembly.GetType("UnityEngine." + className) ?? throw new ArgumentException("no class " + className);
+                MemberInfo member = type.GetMember(w[1].Substring(dot + 1), MemberTypes.Field | MemberTypes.Property, BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).FirstOrDefault() ?? throw new ArgumentException("no static field or property " + w[1]);
+                return w[1] + " = " + (member is FieldInfo field ? field.GetValue(null) : ((PropertyInfo)member).GetValue(null)) + "\n";
             default:
                 throw new ArgumentException("unknown command " + w[0] + " (run, key, axis, press, slider, move, screen, prefs, static, quit)");
         }
@@ -148,6 +149,7 @@ public static class Program
             if (c is Camera cam) s.Append(" fov " + cam.fieldOfView);
             if (c is Light l) s.Append(l.enabled ? " light on" : " light off");
             if (c is CharacterGenericHandler h) s.Append(" health " + h.health + (h.dead ? " dead" : ""));
+            if (c is DoNotKillCafcs pedestrian && pedestrian.dead) s.Append(" dead");
         }
         Vector3 p = go.transform.position, e = go.transform.eulerAngles;
         if (p.sqrMagnitude > 0 || e.sqrMagnitude > 0) s.Append(" at " + p + (e.sqrMagnitude > 0 ? " rot " + e : ""));
