@@ -131,7 +131,7 @@ public class Action_Bullet : MonoBehaviour
         }
         StartCoroutine(InitialCoroutine());
         ChangingBulletColor();
-        if (distance > 5f)
+        if (distance > 5f && target != null)
         {
             transform.LookAt(new Vector3(target.transform.position.x, target.transform.position.y, target.transform.position.z));
 

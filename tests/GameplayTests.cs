@@ -165,6 +165,21 @@ public class GameplayTests
     }
 
     [Fact]
+    public void ABulletStoppedShortOfTheTargetStillRestoresTimeCameraAndCanvas()
+    {
+        Open(1);
+        Rifle().ShootButtonFunction();
+        Assert.True(Play.Until(() => Play.Shown("BulletBody"), 1));
+        Play.Obj("Pedestrian").transform.position = new Vector3(0, 0, 25);
+        Assert.True(Play.Until(() => Play.Shown("EffectCamera"), 5));
+        Assert.True(Play.Until(() => !Play.Shown("BulletBody"), 5));
+        Assert.Empty(EngineHost.Exceptions);
+        Assert.Equal(1f, Time.timeScale);
+        Assert.True(Play.Shown("MainCamera") && Play.Shown("Canvas") && Play.Shown("NoScopePanel"));
+        Assert.Equal(100, Target(1).health);
+    }
+
+    [Fact]
     public void MissionFourWaitsForTheExplosionFlag()
     {
         Open(4);
