@@ -18,7 +18,8 @@ public class Loading : MonoBehaviour
     bool banner = false;
     int adInt;
     /// <summary>
-    /// Set when a panel is shown, so at most one promotion is activated per call.
+    /// Set when a panel or the interstitial is shown, so at most one promotion is activated per
+    /// call, and none over the interstitial.
     /// </summary>
     bool ad = false;
     // Start is called before the first frame update
@@ -30,11 +31,12 @@ public class Loading : MonoBehaviour
         {
             admob.Admob.Instance().showInterstitial();
             admob.Admob.Instance().loadInterstitial();
-
+            ad = true;
         }
         Time.timeScale = 1;
         progress = 0;
-        // A promotion is picked only when no interstitial is ready at this check.
+        // A promotion is picked only when no interstitial is ready at this check and none was
+        // shown above.
         if (admob.Admob.Instance().isInterstitialReady())
         {
             admob.Admob.Instance().showInterstitial();
