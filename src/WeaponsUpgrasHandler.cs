@@ -42,10 +42,8 @@ public class WeaponsUpgrasHandler : MonoBehaviour {
     float distance;
     // Start is called before the first frame update
     void Start() {
-        // Every start forces gun 1 as selected and sets its damage level back to 0, so stored
-        // damage progress does not survive a reload of this screen.
+        // Every start selects gun 1, the only gun this screen handles; its stored levels are kept.
         PlayerPrefs.SetInt("selectedgun", 1);
-        PlayerPrefs.SetInt("gun1damage", 0);
         // Selection starts on damage with the box at rest. The first Update then highlights damage
         // if the box already sits within 1 unit of firstPoint.
         selectedUpgrade = 1;
@@ -187,12 +185,16 @@ public class WeaponsUpgrasHandler : MonoBehaviour {
         }
     }
     /// <summary>
-    /// Only gun 1 is handled. For level n, images n to 4 are deactivated. Images below n are never
-    /// activated here, so they keep whatever state the scene gave them. Each array needs at least
-    /// five entries. Example: level 2 hides indices 2, 3 and 4.
+    /// Only gun 1 is handled. For level n, images n to 4 are deactivated. Damage images below n are
+    /// activated, since the damage level can rise while the screen is open; the other stats' images
+    /// below n keep whatever state the scene gave them. Each array needs at least five entries.
+    /// Example: level 2 hides indices 2, 3 and 4.
     /// </summary>
     void UpgradationImagesHandler() {
         if(PlayerPrefs.GetInt("selectedgun") == 1) {
+            for (int i = 0; i < PlayerPrefs.GetInt("gun1damage") && i <= 4; i++) {
+                damageImages[i].SetActive(true);
+            }
             if ( PlayerPrefs.GetInt("gun1damage") == 0) {
                 for (int i = 4; i >= 0; i--) {
                     damageImages[i].SetActive(false);

@@ -173,6 +173,7 @@ public class Weapons3DTests
     {
         Play.Boot();
         PlayerPrefs.SetInt("gun1range", 2);
+        PlayerPrefs.SetInt("gun1damage", 2);
         Play.Open("Weapons3D");
         Screen().UpgradesButton();
         EngineHost.Run(2);
@@ -194,8 +195,10 @@ public class Weapons3DTests
         Assert.True(Play.Shown("zoomSelected"));
         Assert.False(Play.Shown("rangeSelected"));
 
+        Assert.Equal(new[] { true, true, false, false, false }, new[] { Play.Shown("damageImages0"), Play.Shown("damageImages1"), Play.Shown("damageImages2"), Play.Shown("damageImages3"), Play.Shown("damageImages4") });
         EngineHost.PressKey(KeyCode.Space);
-        EngineHost.Run(1);
-        Assert.Equal(1, PlayerPrefs.GetInt("gun1damage"));
+        EngineHost.Run(2);
+        Assert.Equal(3, PlayerPrefs.GetInt("gun1damage"));
+        Assert.Equal(new[] { true, true, true, false, false }, new[] { Play.Shown("damageImages0"), Play.Shown("damageImages1"), Play.Shown("damageImages2"), Play.Shown("damageImages3"), Play.Shown("damageImages4") });
     }
 }
