@@ -1,9 +1,11 @@
 using UnityEngine;
 using UnityEngine.UI;
 using System;
+using System.Globalization;
 /// <summary>
 /// Shows a countdown to the next spin and tracks a daily reward date. All times are stored in
-/// PlayerPrefs as DateTime strings in the current culture's format.
+/// PlayerPrefs as DateTime strings in the invariant culture's format, so a change of the device's
+/// locale does not stop them from being read.
 /// </summary>
 public class WheelOfFortune : MonoBehaviour {
 
@@ -30,9 +32,9 @@ public class WheelOfFortune : MonoBehaviour {
         // When the "first" flag is not 1, all timestamps restart from now and the wheel can be
         // spun at once.
         if (PlayerPrefs.GetInt("first") != 1) {
-            PlayerPrefs.SetString("PlayDate", DateTime.Now.ToString());
-            PlayerPrefs.SetString("time", DateTime.Now.ToString());
-            PlayerPrefs.SetString("timeHr", DateTime.Now.ToString());
+            PlayerPrefs.SetString("PlayDate", DateTime.Now.ToString(CultureInfo.InvariantCulture));
+            PlayerPrefs.SetString("time", DateTime.Now.ToString(CultureInfo.InvariantCulture));
+            PlayerPrefs.SetString("timeHr", DateTime.Now.ToString(CultureInfo.InvariantCulture));
             PlayerPrefs.SetInt("d", 0);
             halfHourPassed = true;
             halfdaypassed = true;
@@ -66,18 +68,20 @@ public class WheelOfFortune : MonoBehaviour {
     public void On12HourCheck() {
         string ss = PlayerPrefs.GetString("timeHr");
 
-        DateTime prevTime = Convert.ToDateTime(ss);
+        DateTime prevTime = Convert.ToDateTime(ss, CultureInfo.InvariantCulture);
 
         DateTime curTime = DateTime.Now;
 
         TimeSpan timeDiff = curTime.Subtract(prevTime);
+        TimeSpan timeLeft = TimeSpan.FromHours(hrs) - timeDiff;
 
-        // timeDiff.Hours is only the hour part (0 to 23), not total hours. Example: 3 h 20 m 10 s
-        // elapsed shows "8 : 39 : 50". Once 11 hours have passed, LetsSpin becomes true.
-        if (hrs - timeDiff.Hours > 0) {
+        // The whole hours elapsed are compared, so a day or more away also unlocks the spin.
+        // Example: 3 h 20 m 10 s elapsed shows "7 : 39 : 50". Once 11 hours have passed, LetsSpin
+        // becomes true.
+        if (hrs - (int)timeDiff.TotalHours > 0) {
 
             if (PlayerPrefs.GetInt("first") == 1) {
-                hrstime.text = (hrs - timeDiff.Hours).ToString() + " : " + (minsHrs - timeDiff.Minutes).ToString() + " : " + (secs - timeDiff.Seconds).ToString();
+                hrstime.text = timeLeft.Hours.ToString() + " : " + timeLeft.Minutes.ToString() + " : " + timeLeft.Seconds.ToString();
             }
         } else {
             LetsSpin = true;
@@ -86,7 +90,7 @@ public class WheelOfFortune : MonoBehaviour {
     public void timeCheck() {
         string s = PlayerPrefs.GetString("time");
 
-        DateTime prevTime = Convert.ToDateTime(s);
+        DateTime prevTime = Convert.ToDateTime(s, CultureInfo.InvariantCulture);
 
         DateTime curTime = DateTime.Now;
 
@@ -99,7 +103,7 @@ public class WheelOfFortune : MonoBehaviour {
     public void dayCheck() {
         string s = PlayerPrefs.GetString("PlayDate");
 
-        DateTime prevTime = Convert.ToDateTime(s);
+        DateTime prevTime = Convert.ToDateTime(s, CultureInfo.InvariantCulture);
 
         DateTime curTime = DateTime.Now;
 
@@ -111,7 +115,7 @@ public class WheelOfFortune : MonoBehaviour {
             Debug.Log("New Reward!");
 
             dayPast = true;
-            string day = Convert.ToString(curTime);
+            string day = Convert.ToString(curTime, CultureInfo.InvariantCulture);
             PlayerPrefs.SetString("PlayDate", day);
         }
         else {
@@ -120,7 +124,7 @@ public class WheelOfFortune : MonoBehaviour {
         }
         if (timeDiff.Days > 1) {
 
-            PlayerPrefs.SetString("PlayDate", DateTime.Now.ToString());
+            PlayerPrefs.SetString("PlayDate", DateTime.Now.ToString(CultureInfo.InvariantCulture));
             PlayerPrefs.SetInt("d", 0);
 
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Threading;
 using UnityEngine;
 using UnityEngine.UI;
@@ -145,13 +146,13 @@ public class MainMenuTests
         Play.Boot();
         while (DateTime.Now.Millisecond > 500) Thread.Sleep(20);
         PlayerPrefs.SetInt("first", 1);
-        PlayerPrefs.SetString("time", DateTime.Now.ToString());
-        PlayerPrefs.SetString("timeHr", (DateTime.Now - new TimeSpan(3, 20, 10)).ToString());
-        PlayerPrefs.SetString("PlayDate", DateTime.Now.AddHours(-25).ToString());
+        PlayerPrefs.SetString("time", Saved(DateTime.Now));
+        PlayerPrefs.SetString("timeHr", Saved(DateTime.Now - new TimeSpan(3, 20, 10)));
+        PlayerPrefs.SetString("PlayDate", Saved(DateTime.Now.AddHours(-25)));
         PlayerPrefs.SetInt("d", 4);
         Play.Open("MainMenu", 3);
-        Assert.Equal("8 : 39 : 50", Play.Get<Text>("hrstime").text);
-        Assert.Equal("8 : 39 : 50", Play.Get<Text>("inPanelTime").text);
+        Assert.Equal("7 : 39 : 49", Play.Get<Text>("hrstime").text);
+        Assert.Equal("7 : 39 : 49", Play.Get<Text>("inPanelTime").text);
 
         WheelOfFortune wheel = Play.Get<WheelOfFortune>("WheelOfFortune");
         wheel.dayCheck();
@@ -160,10 +161,34 @@ public class MainMenuTests
         wheel.dayCheck();
         Assert.False(wheel.dayPast);
 
-        PlayerPrefs.SetString("PlayDate", DateTime.Now.AddDays(-2).ToString());
+        PlayerPrefs.SetString("PlayDate", Saved(DateTime.Now.AddDays(-2)));
         wheel.dayCheck();
         Assert.False(wheel.dayPast);
         Assert.Equal(0, PlayerPrefs.GetInt("d"));
+
+        PlayerPrefs.SetString("timeHr", Saved(DateTime.Now.AddHours(-25)));
+        EngineHost.Run(2);
+        Assert.Equal("SPIN NOW !!!", Play.Get<Text>("hrstime").text);
+    }
+
+    static string Saved(DateTime time) { return time.ToString(CultureInfo.InvariantCulture); }
+
+    [Fact]
+    public void WheelTimesSavedUnderOneLocaleAreReadUnderAnother()
+    {
+        CultureInfo device = CultureInfo.CurrentCulture;
+        try
+        {
+            CultureInfo.CurrentCulture = new CultureInfo("ar-SA");
+            Play.Boot();
+            Play.Open("MainMenu");
+            PlayerPrefs.SetInt("first", 1);
+            CultureInfo.CurrentCulture = new CultureInfo("en-US");
+            Play.Open("MainMenu", 3);
+            Assert.Empty(EngineHost.Exceptions);
+            Assert.StartsWith("10 : 59 : ", Play.Get<Text>("hrstime").text);
+        }
+        finally { CultureInfo.CurrentCulture = device; }
     }
 
     static readonly string[] Banners = { "carParking", "carWash", "kiteFlight" };
