@@ -900,12 +900,12 @@ public class LevelsHandler : MonoBehaviour {
             {
                 if (PlayerPrefs.GetInt("ingamesniper") == 1)
                 {
-                    // The deduction and the saved level happen for every region. Only the region 1
-                    // check below sets leveltoload and loads a scene.
+                    // The deduction and the saved level happen for every region. Each of the three
+                    // mission regions then sets leveltoload and loads a scene.
                     PlayerPrefs.SetInt("energy", PlayerPrefs.GetInt("energy") - energyToDeduct);
                     PlayerPrefs.SetInt("levelnumber", levelNumber);
 
-                    if (PlayerPrefs.GetInt("selectedregion") == 1)
+                    if (PlayerPrefs.GetInt("selectedregion") >= 1 && PlayerPrefs.GetInt("selectedregion") <= 3)
                     {
 
                         // leveltoload is set to 6 while build index 5 is loaded synchronously, so
@@ -931,7 +931,7 @@ public class LevelsHandler : MonoBehaviour {
                     PlayerPrefs.SetInt("energy", PlayerPrefs.GetInt("energy") - energyToDeduct);
                     PlayerPrefs.SetInt("levelnumber", levelNumber);
 
-                    if (PlayerPrefs.GetInt("selectedregion") == 1)
+                    if (PlayerPrefs.GetInt("selectedregion") >= 1 && PlayerPrefs.GetInt("selectedregion") <= 3)
                     {
 
                         MainMenu.leveltoload = 6;
@@ -953,7 +953,7 @@ public class LevelsHandler : MonoBehaviour {
                     PlayerPrefs.SetInt("energy", PlayerPrefs.GetInt("energy") - energyToDeduct);
                     PlayerPrefs.SetInt("levelnumber", levelNumber);
 
-                    if (PlayerPrefs.GetInt("selectedregion") == 1)
+                    if (PlayerPrefs.GetInt("selectedregion") >= 1 && PlayerPrefs.GetInt("selectedregion") <= 3)
                     {
                         MainMenu.leveltoload = 6;
                         Application.LoadLevel(5);

@@ -152,19 +152,21 @@ public class StationTests
         Assert.False(Play.Shown("errorPanel"));
     }
 
-    [Fact]
-    public void StartSpendsEnergyAndRegionOneGoesThroughLoadingToGameplay()
+    [Theory]
+    [InlineData(1, 4, 2, 3)]
+    [InlineData(2, 1, 4, 4)]
+    public void StartSpendsEnergyAndGoesThroughLoadingToGameplay(int region, int level, int xp, int energyLeft)
     {
-        Open(1);
-        PlayerPrefs.SetInt("xplevel", 2);
+        Open(region);
+        PlayerPrefs.SetInt("xplevel", xp);
         PlayerPrefs.SetInt("energy", 5);
         PlayerPrefs.SetInt("trainyard4", 1);
-        Levels().Level4Func();
+        typeof(LevelsHandler).GetMethod("Level" + level + "Func").Invoke(Levels(), null);
         EngineHost.Run(1);
 
         Levels().NextButton();
-        Assert.Equal(3, PlayerPrefs.GetInt("energy"));
-        Assert.Equal(4, PlayerPrefs.GetInt("levelnumber"));
+        Assert.Equal(energyLeft, PlayerPrefs.GetInt("energy"));
+        Assert.Equal(level, PlayerPrefs.GetInt("levelnumber"));
         EngineHost.Run(1);
         Assert.Equal("Loading", EngineHost.SceneName);
         EngineHost.Run(10);
