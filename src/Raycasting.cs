@@ -100,7 +100,6 @@ public class Raycasting : MonoBehaviour {
 		}
 		// A shot still pending here means the ray hit nothing, so chaos starts after 0.2 s.
 		if (Player_Controller.shootNow) {
-			Player_Controller.chaosNow = true;
 			waitForChaos = 0.2f;
 			StartCoroutine (chaosHandler());
 		}

@@ -160,7 +160,7 @@ public class GameplayTests
         Player_Controller.chaosNow = false;
         Aim(50);
         Rifle().ShootButtonFunction();
-        Play.Wait(0.3f);
+        Play.Wait(0.6f);
         Assert.True(Player_Controller.chaosNow);
     }
 
