@@ -22,6 +22,11 @@ public class CameraSHake : MonoBehaviour
             // decreasefactor per second.
             camera1.transform.localPosition = Random.insideUnitSphere * shakeamount;
             shake -= Time.deltaTime * decreasefactor;
+            // When the time runs out, camera1 comes back to rest at its parent.
+            if (shake <= 0)
+            {
+                camera1.transform.localPosition = Vector3.zero;
+            }
         }
         else
         {

@@ -330,6 +330,7 @@ public class WeaponSelectionSceneNew : MonoBehaviour
     {
         mainPanel.Show();
         animationButton.SetActive(true);
+        animationCloseButton.SetActive(false);
         moveToFocused = false;
         moveToInitial = true;
         WeaponSelectionCameraRotate.inspectBool = false;
