@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -95,6 +96,9 @@ public class Weapons3DTests
 {
     static WeaponSelectionSceneNew Screen() { return Play.Get<WeaponSelectionSceneNew>("WeaponSelectionSceneNew"); }
 
+    /// <summary>Which of a stat's five level images are shown.</summary>
+    static bool[] Levels(string images) { return Array.ConvertAll(new[] { 0, 1, 2, 3, 4 }, i => Play.Shown(images + i)); }
+
     [Fact]
     public void GunButtonsShowLockOrEquipAndGlideTheStrip()
     {
@@ -187,7 +191,7 @@ public class Weapons3DTests
         Assert.InRange(Play.Obj("SelectionBox").transform.position.y, -3f, -2f);
         Assert.Equal(new[] { false, true, false, false }, new[] { Play.Shown("damageSelected"), Play.Shown("rangeSelected"), Play.Shown("stabilitySelected"), Play.Shown("zoomSelected") });
         Assert.Equal(new[] { false, true, false, false }, new[] { Play.Get<Text>("increasedDamage").enabled, Play.Get<Text>("increasedRange").enabled, Play.Get<Text>("increasedStability").enabled, Play.Get<Text>("increasedZoom").enabled });
-        Assert.Equal(new[] { true, true, false, false, false }, new[] { Play.Shown("rangeImages0"), Play.Shown("rangeImages1"), Play.Shown("rangeImages2"), Play.Shown("rangeImages3"), Play.Shown("rangeImages4") });
+        Assert.Equal(new[] { true, true, false, false, false }, Levels("rangeImages"));
 
         Play.Obj("ZoomUpgradeUnselected").transform.position = new Vector3(0, -20, 0);
         EngineHost.Run(3);
@@ -195,10 +199,10 @@ public class Weapons3DTests
         Assert.True(Play.Shown("zoomSelected"));
         Assert.False(Play.Shown("rangeSelected"));
 
-        Assert.Equal(new[] { true, true, false, false, false }, new[] { Play.Shown("damageImages0"), Play.Shown("damageImages1"), Play.Shown("damageImages2"), Play.Shown("damageImages3"), Play.Shown("damageImages4") });
+        Assert.Equal(new[] { true, true, false, false, false }, Levels("damageImages"));
         EngineHost.PressKey(KeyCode.Space);
         EngineHost.Run(2);
         Assert.Equal(3, PlayerPrefs.GetInt("gun1damage"));
-        Assert.Equal(new[] { true, true, true, false, false }, new[] { Play.Shown("damageImages0"), Play.Shown("damageImages1"), Play.Shown("damageImages2"), Play.Shown("damageImages3"), Play.Shown("damageImages4") });
+        Assert.Equal(new[] { true, true, true, false, false }, Levels("damageImages"));
     }
 }
