@@ -45,7 +45,7 @@ public class Action_Bullet : MonoBehaviour
     public Color tOrange;
     public Color tblue;
     public Color tRed;
-    int rando;
+    int colorRandom;
     public static bool trueHit;
     public AudioSource travelingSound;
     bool init;
@@ -55,7 +55,7 @@ public class Action_Bullet : MonoBehaviour
     public static bool damagePlayer;
     void Awake(){
 
-        dfauq = false;
+        reachedTarget = false;
         onceee = false;
         // Looked up while still active, since tag lookups skip inactive objects. It stays hidden
         // until the bullet hits.
@@ -73,7 +73,7 @@ public class Action_Bullet : MonoBehaviour
         Time.timeScale = 0.0005f;
         travelingSound = GetComponent<AudioSource>();
         // The integer range excludes the upper bound, giving 1 to 3 to match the colour cases.
-        rando = Random.Range(1, 4);
+        colorRandom = Random.Range(1, 4);
         handBrake = false;
         collided = false;
         lunMera = false;
@@ -121,7 +121,7 @@ public class Action_Bullet : MonoBehaviour
         ChangingBulletColor();
     }
 
-    bool dfauq;
+    bool reachedTarget;
     bool onceee;
     void Update()
     {
@@ -150,13 +150,13 @@ public class Action_Bullet : MonoBehaviour
             Time.timeScale = 0.05f;
            
         }
-        // Closer than 0.2 counts as a hit without any physics contact, and dfauq makes this fire
-        // once.
-        if (distance <= 0.2f && !dfauq)
+        // Closer than 0.2 counts as a hit without any physics contact, and reachedTarget makes this
+        // fire once.
+        if (distance <= 0.2f && !reachedTarget)
         {
             target.transform.parent = null;
-            SastaCollision();
-            dfauq = true;
+            ProximityCollision();
+            reachedTarget = true;
         }
         if (effectCam.gameObject.activeInHierarchy && hitGameObject != null)
         {
@@ -270,7 +270,7 @@ public class Action_Bullet : MonoBehaviour
     void ChangingBulletColor()
     {
 
-        switch (rando)
+        switch (colorRandom)
         {
             case 1:
                 bulletBack.color = orange;
@@ -319,14 +319,14 @@ public class Action_Bullet : MonoBehaviour
     /// Proximity counterpart of OnCollisionEnter that damages Raycasting.targetparent by 100. The
     /// headshot sound plays only while Raycasting.headShot is set.
     /// </summary>
-    void SastaCollision()
+    void ProximityCollision()
     {
         speed = 0;
         mainCamera.SetActive(false);
-        if (!dfauq)
+        if (!reachedTarget)
         {
             target.transform.parent = null;
-            dfauq = true;
+            reachedTarget = true;
         }
 
         touchUi.SetActive(true);

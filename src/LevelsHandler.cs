@@ -57,14 +57,14 @@ public class LevelsHandler : MonoBehaviour {
     /// Guards the one-time description refresh in Update while the "Station" scene is loaded, so
     /// the text is not rewritten every frame.
     /// </summary>
-    bool lulKam;
+    bool stationDescriptionShown;
     public GameObject inAppPanel;
     public GameObject getEnergyPanel;
 	// Use this for initialization
 	void Start () {
         // Cleared on every Start, so a fresh load of the screen refreshes the description once
         // more.
-        lulKam = false;
+        stationDescriptionShown = false;
         // Each region key gets its own description before the shared backdrop and lock icons are
         // applied.
         if (PlayerPrefs.GetInt("selectedregion")==1)
@@ -119,10 +119,10 @@ public class LevelsHandler : MonoBehaviour {
         // case-sensitive and exact.
         if (Application.loadedLevelName == "Station")
         {
-            if(!lulKam)
+            if(!stationDescriptionShown)
             {
                 TrainYardDescriptionAndOtherStuffHandler();
-                lulKam = true;
+                stationDescriptionShown = true;
             }
             
             

@@ -7,9 +7,9 @@ public partial class RegionSelection : MonoBehaviour
 	/// <summary>
 	/// Fills the mission panel for the value already in selectedMission. It writes the name, story,
 	/// objective, rewards, energy and weapon text, then brightens the chosen entry and dims the
-	/// other twenty-nine. It may set chutiyapa once, guarded by lul. Last it shows or hides that
-	/// mission's lock and decides whether Start can be pressed. The method only writes UI state; it
-	/// charges no energy and grants no reward.
+	/// other twenty-nine. It may set chutiyapa once, guarded by missionScrollSet. Last it shows
+	/// or hides that mission's lock and decides whether Start can be pressed. The method only
+	/// writes UI state; it charges no energy and grants no reward.
 	/// </summary>
 	void MissionHandlerChapter1()
 	{
@@ -74,17 +74,17 @@ public partial class RegionSelection : MonoBehaviour
 				mission28.color = new Color32(150, 150, 150, 255);
 				mission29.color = new Color32(150, 150, 150, 255);
 				mission30.color = new Color32(150, 150, 150, 255);
-                // lul is the only guard on the value written to chutiyapa. Nothing in this method
-                // sets it back to false. So only the first selection handled while lul is false
-                // writes a value, and every later selection leaves chutiyapa where it is,
-                // whichever mission is picked. Reordering the missions or adding one means editing
-                // this value in each case by hand.
-                if (!lul)
+                // missionScrollSet is the only guard on the value written to chutiyapa. Nothing in
+                // this method sets it back to false. So only the first selection handled while
+                // missionScrollSet is false writes a value, and every later selection leaves
+                // chutiyapa where it is, whichever mission is picked. Reordering the missions or
+                // adding one means editing this value in each case by hand.
+                if (!missionScrollSet)
                 {
                     // Missions 1, 2 and 3 all write 0 here, the lowest value in the sequence. The
                     // values written for higher missions rise from this up to 1 for mission 30.
                     chutiyapa.value = 0f;
-                    lul = true;
+                    missionScrollSet = true;
                 }
                 break;
 			// From mission 2 on, each case reads its own key, named "mission" plus the number, and
@@ -129,10 +129,10 @@ public partial class RegionSelection : MonoBehaviour
 				mission28.color = new Color32(150, 150, 150, 255);
 				mission29.color = new Color32(150, 150, 150, 255);
 				mission30.color = new Color32(150, 150, 150, 255);
-                if (!lul)
+                if (!missionScrollSet)
                 {
                     chutiyapa.value = 0f;
-                    lul = true;
+                    missionScrollSet = true;
                 }
                 // Mission 2 unlocks only when the stored int under "mission2" is exactly 1.
                 // PlayerPrefs.GetInt returns 0 for a key that was never saved, so a fresh install
@@ -192,12 +192,12 @@ public partial class RegionSelection : MonoBehaviour
                 mission28.color = new Color32(150, 150, 150, 255);
                 mission29.color = new Color32(150, 150, 150, 255);
                 mission30.color = new Color32(150, 150, 150, 255);
-                if (!lul)
+                if (!missionScrollSet)
                 {
-                    // Written only on the first selection while lul is false; mission 3 shares 0
-                    // with missions 1 and 2.
+                    // Written only on the first selection while missionScrollSet is false;
+                    // mission 3 shares 0 with missions 1 and 2.
                     chutiyapa.value = 0f;
-                    lul = true;
+                    missionScrollSet = true;
                 }
                 // A missing "mission3" key reads as 0, so mission 3 stays locked until the stored
                 // value is exactly 1.
@@ -251,12 +251,13 @@ public partial class RegionSelection : MonoBehaviour
 				mission28.color = new Color32(150, 150, 150, 255);
 				mission29.color = new Color32(150, 150, 150, 255);
 				mission30.color = new Color32(150, 150, 150, 255);
-                if (!lul)
+                if (!missionScrollSet)
                 {
                     // 0.037 is the first nonzero value in the sequence, between mission 3's 0 and
-                    // mission 5's 0.064. It is written only if lul is still false.
+                    // mission 5's 0.064. It is written only if missionScrollSet is still
+                    // false.
                     chutiyapa.value = 0.037f;
-                    lul = true;
+                    missionScrollSet = true;
                 }
                 // Only the exact value 1 under "mission4" hides lock4 and enables Start.
                 if (PlayerPrefs.GetInt("mission4") == 1)
@@ -309,12 +310,12 @@ public partial class RegionSelection : MonoBehaviour
 				mission28.color = new Color32(150, 150, 150, 255);
 				mission29.color = new Color32(150, 150, 150, 255);
 				mission30.color = new Color32(150, 150, 150, 255);
-                if (!lul)
+                if (!missionScrollSet)
                 {
                     // 0.064 lies between mission 4's 0.037 and mission 6's 0.086; it is written
-                    // only once while lul is false.
+                    // only once while missionScrollSet is false.
                     chutiyapa.value = 0.064f;
-                    lul = true;
+                    missionScrollSet = true;
                 }
                 // A missing or non-1 value under "mission5" keeps lock5 shown and Start disabled.
                 if (PlayerPrefs.GetInt("mission5") == 1)
@@ -367,11 +368,11 @@ public partial class RegionSelection : MonoBehaviour
 				mission28.color = new Color32(150, 150, 150, 255);
 				mission29.color = new Color32(150, 150, 150, 255);
 				mission30.color = new Color32(150, 150, 150, 255);
-                if (!lul)
+                if (!missionScrollSet)
                 {
                     // 0.086 sits between mission 5's 0.064 and mission 7's 0.119.
                     chutiyapa.value = 0.086f;
-                    lul = true;
+                    missionScrollSet = true;
                 }
                 // Mission 6 unlocks only when "mission6" holds exactly 1.
                 if (PlayerPrefs.GetInt("mission6") == 1)
@@ -424,11 +425,11 @@ public partial class RegionSelection : MonoBehaviour
 				mission28.color = new Color32(150, 150, 150, 255);
 				mission29.color = new Color32(150, 150, 150, 255);
 				mission30.color = new Color32(150, 150, 150, 255);
-                if (!lul)
+                if (!missionScrollSet)
                 {
                     // 0.119 sits between mission 6's 0.086 and mission 8's 0.156.
                     chutiyapa.value = 0.119f;
-                    lul = true;
+                    missionScrollSet = true;
                 }
                 // A missing "mission7" key reads as 0, leaving lock7 shown.
                 if (PlayerPrefs.GetInt("mission7") == 1)
@@ -481,11 +482,11 @@ public partial class RegionSelection : MonoBehaviour
 				mission28.color = new Color32(150, 150, 150, 255);
 				mission29.color = new Color32(150, 150, 150, 255);
 				mission30.color = new Color32(150, 150, 150, 255);
-                if (!lul)
+                if (!missionScrollSet)
                 {
                     // 0.156 sits between mission 7's 0.119 and mission 9's 0.196.
                     chutiyapa.value = 0.156f;
-                    lul = true;
+                    missionScrollSet = true;
                 }
                 // Only the exact value 1 under "mission8" hides lock8 and enables Start.
                 if (PlayerPrefs.GetInt("mission8") == 1)
@@ -538,11 +539,11 @@ public partial class RegionSelection : MonoBehaviour
 				mission28.color = new Color32(150, 150, 150, 255);
 				mission29.color = new Color32(150, 150, 150, 255);
 				mission30.color = new Color32(150, 150, 150, 255);
-                if (!lul)
+                if (!missionScrollSet)
                 {
                     // 0.196 sits between mission 8's 0.156 and mission 10's 0.247.
                     chutiyapa.value = 0.196f;
-                    lul = true;
+                    missionScrollSet = true;
                 }
                 // Mission 9 stays locked for a missing key or any stored value other than 1.
                 if (PlayerPrefs.GetInt("mission9") == 1)
@@ -596,11 +597,11 @@ public partial class RegionSelection : MonoBehaviour
 				mission28.color = new Color32(150, 150, 150, 255);
 				mission29.color = new Color32(150, 150, 150, 255);
 				mission30.color = new Color32(150, 150, 150, 255);
-                if (!lul)
+                if (!missionScrollSet)
                 {
                     // 0.247 sits between mission 9's 0.196 and mission 11's 0.289.
                     chutiyapa.value = 0.247f;
-                    lul = true;
+                    missionScrollSet = true;
                 }
                 // The key "mission10" must be written exactly like this wherever the unlock is
                 // saved. A different spelling reads back as 0 and keeps the mission locked.
@@ -654,11 +655,11 @@ public partial class RegionSelection : MonoBehaviour
 				mission28.color = new Color32(150, 150, 150, 255);
 				mission29.color = new Color32(150, 150, 150, 255);
 				mission30.color = new Color32(150, 150, 150, 255);
-                if (!lul)
+                if (!missionScrollSet)
                 {
                     // 0.289 sits between mission 10's 0.247 and mission 12's 0.337.
                     chutiyapa.value = 0.289f;
-                    lul = true;
+                    missionScrollSet = true;
                 }
                 // Only the exact value 1 under "mission11" hides lock11.
                 if (PlayerPrefs.GetInt("mission11") == 1)
@@ -711,11 +712,11 @@ public partial class RegionSelection : MonoBehaviour
 				mission28.color = new Color32(150, 150, 150, 255);
 				mission29.color = new Color32(150, 150, 150, 255);
 				mission30.color = new Color32(150, 150, 150, 255);
-                if (!lul)
+                if (!missionScrollSet)
                 {
                     // 0.337 sits between mission 11's 0.289 and mission 13's 0.379.
                     chutiyapa.value = 0.337f;
-                    lul = true;
+                    missionScrollSet = true;
                 }
                 // A missing "mission12" key reads as 0 and keeps Start disabled.
                 if (PlayerPrefs.GetInt("mission12") == 1)
@@ -768,11 +769,11 @@ public partial class RegionSelection : MonoBehaviour
 				mission28.color = new Color32(150, 150, 150, 255);
 				mission29.color = new Color32(150, 150, 150, 255);
 				mission30.color = new Color32(150, 150, 150, 255);
-                if (!lul)
+                if (!missionScrollSet)
                 {
                     // 0.379 sits between mission 12's 0.337 and mission 14's 0.424.
                     chutiyapa.value = 0.379f;
-                    lul = true;
+                    missionScrollSet = true;
                 }
                 // Mission 13 unlocks only when "mission13" holds exactly 1.
                 if (PlayerPrefs.GetInt("mission13") == 1)
@@ -825,11 +826,11 @@ public partial class RegionSelection : MonoBehaviour
 				mission28.color = new Color32(150, 150, 150, 255);
 				mission29.color = new Color32(150, 150, 150, 255);
 				mission30.color = new Color32(150, 150, 150, 255);
-                if (!lul)
+                if (!missionScrollSet)
                 {
                     // 0.424 sits between mission 13's 0.379 and mission 15's 0.466.
                     chutiyapa.value = 0.424f;
-                    lul = true;
+                    missionScrollSet = true;
                 }
                 // Any stored value other than 1 under "mission14" leaves lock14 shown.
                 if (PlayerPrefs.GetInt("mission14") == 1)
@@ -882,11 +883,11 @@ public partial class RegionSelection : MonoBehaviour
 				mission28.color = new Color32(150, 150, 150, 255);
 				mission29.color = new Color32(150, 150, 150, 255);
 				mission30.color = new Color32(150, 150, 150, 255);
-                if (!lul)
+                if (!missionScrollSet)
                 {
                     // 0.466 sits between mission 14's 0.424 and mission 16's 0.511.
                     chutiyapa.value = 0.466f;
-                    lul = true;
+                    missionScrollSet = true;
                 }
                 // A missing "mission15" key reads as 0 and keeps the mission locked.
                 if (PlayerPrefs.GetInt("mission15") == 1)
@@ -939,11 +940,11 @@ public partial class RegionSelection : MonoBehaviour
 				mission28.color = new Color32(150, 150, 150, 255);
 				mission29.color = new Color32(150, 150, 150, 255);
 				mission30.color = new Color32(150, 150, 150, 255);
-                if (!lul)
+                if (!missionScrollSet)
                 {
                     // 0.511 sits between mission 15's 0.466 and mission 17's 0.556.
                     chutiyapa.value = 0.511f;
-                    lul = true;
+                    missionScrollSet = true;
                 }
                 // Only the exact value 1 under "mission16" enables Start.
                 if (PlayerPrefs.GetInt("mission16") == 1)
@@ -997,11 +998,11 @@ public partial class RegionSelection : MonoBehaviour
 				mission28.color = new Color32(150, 150, 150, 255);
                 mission29.color = new Color32(150, 150, 150, 255);
                 mission30.color = new Color32(150, 150, 150, 255);
-                if (!lul)
+                if (!missionScrollSet)
                 {
                     // 0.556 sits between mission 16's 0.511 and mission 18's 0.597.
                     chutiyapa.value = 0.556f;
-                    lul = true;
+                    missionScrollSet = true;
                 }
                 // Mission 17 stays locked for a missing key or any value other than 1.
                 if (PlayerPrefs.GetInt("mission17") == 1)
@@ -1054,11 +1055,11 @@ public partial class RegionSelection : MonoBehaviour
 				mission28.color = new Color32(150, 150, 150, 255);
 				mission29.color = new Color32(150, 150, 150, 255);
 				mission30.color = new Color32(150, 150, 150, 255);
-                if (!lul)
+                if (!missionScrollSet)
                 {
                     // 0.597 sits between mission 17's 0.556 and mission 19's 0.636.
                     chutiyapa.value = 0.597f;
-                    lul = true;
+                    missionScrollSet = true;
                 }
                 // Only the exact value 1 under "mission18" hides lock18.
                 if (PlayerPrefs.GetInt("mission18") == 1)
@@ -1111,12 +1112,12 @@ public partial class RegionSelection : MonoBehaviour
 				mission28.color = new Color32(150, 150, 150, 255);
 				mission29.color = new Color32(150, 150, 150, 255);
 				mission30.color = new Color32(150, 150, 150, 255);
-                if (!lul)
+                if (!missionScrollSet)
                 {
                     // 0.636 is followed by 0.637 for mission 20, so those two write almost the
                     // same value.
                     chutiyapa.value = 0.636f;
-                    lul = true;
+                    missionScrollSet = true;
                 }
                 // A missing "mission19" key reads as 0 and keeps Start disabled.
                 if (PlayerPrefs.GetInt("mission19") == 1)
@@ -1169,11 +1170,11 @@ public partial class RegionSelection : MonoBehaviour
 				mission28.color = new Color32(150, 150, 150, 255);
 				mission29.color = new Color32(150, 150, 150, 255);
 				mission30.color = new Color32(150, 150, 150, 255);
-                if (!lul)
+                if (!missionScrollSet)
                 {
                     // 0.637 sits just above mission 19's 0.636 and below mission 21's 0.718.
                     chutiyapa.value = 0.637f;
-                    lul = true;
+                    missionScrollSet = true;
                 }
                 // Mission 20 unlocks only when "mission20" holds exactly 1.
                 if (PlayerPrefs.GetInt("mission20") == 1)
@@ -1226,11 +1227,11 @@ public partial class RegionSelection : MonoBehaviour
 				mission28.color = new Color32(150, 150, 150, 255);
 				mission29.color = new Color32(150, 150, 150, 255);
 				mission30.color = new Color32(150, 150, 150, 255);
-                if (!lul)
+                if (!missionScrollSet)
                 {
                     // 0.718 sits between mission 20's 0.637 and mission 22's 0.756.
                     chutiyapa.value = 0.718f;
-                    lul = true;
+                    missionScrollSet = true;
                 }
                 // Any value other than 1 under "mission21" leaves lock21 shown.
                 if (PlayerPrefs.GetInt("mission21") == 1)
@@ -1283,11 +1284,11 @@ public partial class RegionSelection : MonoBehaviour
 				mission28.color = new Color32(150, 150, 150, 255);
 				mission29.color = new Color32(150, 150, 150, 255);
 				mission30.color = new Color32(150, 150, 150, 255);
-                if (!lul)
+                if (!missionScrollSet)
                 {
                     // 0.756 sits between mission 21's 0.718 and mission 23's 0.793.
                     chutiyapa.value = 0.756f;
-                    lul = true;
+                    missionScrollSet = true;
                 }
                 // A missing "mission22" key reads as 0 and keeps the mission locked.
                 if (PlayerPrefs.GetInt("mission22") == 1)
@@ -1340,11 +1341,11 @@ public partial class RegionSelection : MonoBehaviour
 				mission28.color = new Color32(150, 150, 150, 255);
 				mission29.color = new Color32(150, 150, 150, 255);
 				mission30.color = new Color32(150, 150, 150, 255);
-                if (!lul)
+                if (!missionScrollSet)
                 {
                     // 0.793 sits between mission 22's 0.756 and mission 24's 0.829.
                     chutiyapa.value = 0.793f;
-                    lul = true;
+                    missionScrollSet = true;
                 }
                 // Only the exact value 1 under "mission23" enables Start.
                 if (PlayerPrefs.GetInt("mission23") == 1)
@@ -1397,11 +1398,11 @@ public partial class RegionSelection : MonoBehaviour
 				mission28.color = new Color32(150, 150, 150, 255);
 				mission29.color = new Color32(150, 150, 150, 255);
 				mission30.color = new Color32(150, 150, 150, 255);
-                if (!lul)
+                if (!missionScrollSet)
                 {
                     // 0.829 sits between mission 23's 0.793 and mission 25's 0.861.
                     chutiyapa.value = 0.829f;
-                    lul = true;
+                    missionScrollSet = true;
                 }
                 // Mission 24 stays locked for a missing key or any value other than 1.
                 if (PlayerPrefs.GetInt("mission24") == 1)
@@ -1454,11 +1455,11 @@ public partial class RegionSelection : MonoBehaviour
 				mission28.color = new Color32(150, 150, 150, 255);
 				mission29.color = new Color32(150, 150, 150, 255);
 				mission30.color = new Color32(150, 150, 150, 255);
-                if (!lul)
+                if (!missionScrollSet)
                 {
                     // 0.861 sits between mission 24's 0.829 and mission 26's 0.891.
                     chutiyapa.value = 0.861f;
-                    lul = true;
+                    missionScrollSet = true;
                 }
                 // Only the exact value 1 under "mission25" hides lock25.
                 if (PlayerPrefs.GetInt("mission25") == 1)
@@ -1511,11 +1512,11 @@ public partial class RegionSelection : MonoBehaviour
 				mission28.color = new Color32(150, 150, 150, 255);
 				mission29.color = new Color32(150, 150, 150, 255);
 				mission30.color = new Color32(150, 150, 150, 255);
-                if (!lul)
+                if (!missionScrollSet)
                 {
                     // 0.891 sits between mission 25's 0.861 and mission 27's 0.916.
                     chutiyapa.value = 0.891f;
-                    lul = true;
+                    missionScrollSet = true;
                 }
                 // A missing "mission26" key reads as 0 and keeps Start disabled.
                 if (PlayerPrefs.GetInt("mission26") == 1)
@@ -1568,11 +1569,11 @@ public partial class RegionSelection : MonoBehaviour
 				mission28.color = new Color32(150, 150, 150, 255);
 				mission29.color = new Color32(150, 150, 150, 255);
 				mission30.color = new Color32(150, 150, 150, 255);
-                if (!lul)
+                if (!missionScrollSet)
                 {
                     // 0.916 sits between mission 26's 0.891 and mission 28's 0.947.
                     chutiyapa.value = 0.916f;
-                    lul = true;
+                    missionScrollSet = true;
                 }
                 // Mission 27 unlocks only when "mission27" holds exactly 1.
                 if (PlayerPrefs.GetInt("mission27") == 1)
@@ -1625,11 +1626,11 @@ public partial class RegionSelection : MonoBehaviour
 				mission25.color = new Color32(150, 150, 150, 255);
 				mission29.color = new Color32(150, 150, 150, 255);
 				mission30.color = new Color32(150, 150, 150, 255);
-                if (!lul)
+                if (!missionScrollSet)
                 {
                     // 0.947 sits between mission 27's 0.916 and mission 29's 0.974.
                     chutiyapa.value = 0.947f;
-                    lul = true;
+                    missionScrollSet = true;
                 }
                 // Any value other than 1 under "mission28" leaves lock28 shown.
                 if (PlayerPrefs.GetInt("mission28") == 1)
@@ -1682,11 +1683,11 @@ public partial class RegionSelection : MonoBehaviour
 				mission28.color = new Color32(150, 150, 150, 255);
 				mission25.color = new Color32(150, 150, 150, 255);
 				mission30.color = new Color32(150, 150, 150, 255);
-                if (!lul)
+                if (!missionScrollSet)
                 {
                     // 0.974 sits between mission 28's 0.947 and mission 30's 1.
                     chutiyapa.value = 0.974f;
-                    lul = true;
+                    missionScrollSet = true;
                 }
                 // A missing "mission29" key reads as 0 and keeps the mission locked.
                 if (PlayerPrefs.GetInt("mission29") == 1)
@@ -1739,12 +1740,13 @@ public partial class RegionSelection : MonoBehaviour
 				mission28.color = new Color32(150, 150, 150, 255);
 				mission29.color = new Color32(150, 150, 150, 255);
 				mission25.color = new Color32(150, 150, 150, 255);
-                if (!lul)
+                if (!missionScrollSet)
                 {
                     // 1 is the top of the sequence that starts at 0 for missions 1 to 3. It is
-                    // written only if this is the first selection handled while lul is false.
+                    // written only if this is the first selection handled while missionScrollSet
+                    // is false.
                     chutiyapa.value = 1f;
-                    lul = true;
+                    missionScrollSet = true;
                 }
                 // Only the exact value 1 under "mission30" hides lock30 and enables Start.
                 if (PlayerPrefs.GetInt("mission30") == 1)

@@ -24,7 +24,7 @@ public partial class RegionSelection : MonoBehaviour
     private void Start()
     {
         admob.Admob.Instance().removeBanner("defaultBanner");
-        lul = false;
+        missionScrollSet = false;
         energyNeeded = 1;
 
         selectedChapter = 1;
@@ -40,7 +40,7 @@ public partial class RegionSelection : MonoBehaviour
         Time.timeScale = 1f;
     }
 
-    bool lul;
+    bool missionScrollSet;
     private void Update()
     {
         // Turns a fixed 5 degrees per frame, not per second, so spin speed follows frame rate: 300

@@ -17,10 +17,10 @@ public class TutorialScript : MonoBehaviour
 
     public static int aimed;
     // Start is called before the first frame update
-    bool fuck;
+    bool aimStepStarted;
     void Start()
     {
-        fuck = false;
+        aimStepStarted = false;
         tutorial.SetActive(true);
         // Static, so it keeps its value across scenes; resetting it here stops an earlier run from
         // skipping the aim step.
@@ -33,10 +33,10 @@ public class TutorialScript : MonoBehaviour
     {
         // The flag makes sure the aim-to-shoot coroutine starts only once, even though aimed stays
         // at 3 on later frames.
-        if(aimed == 3 && AimUi.activeInHierarchy && fuck == false)
+        if(aimed == 3 && AimUi.activeInHierarchy && aimStepStarted == false)
         {
             StartCoroutine(StoppingAim());
-            fuck = true;
+            aimStepStarted = true;
         }
     }
 

@@ -903,17 +903,17 @@ public class WeaponSelection : MonoBehaviour {
 	/// <summary>
 	/// Runs every frame from Update. While a direction flag is set, the strip steps 0.01 per frame
 	/// toward the stop for the current gun. Each such frame also starts another
-	/// NextLevelStupidShit, and the first of these clears both flags 0.25 s after the press. At 60
+	/// StepSelectedGun, and the first of these clears both flags 0.25 s after the press. At 60
 	/// fps that is about 15 steps, up to 0.15 of travel, which covers the roughly 0.11 gap between
 	/// neighbouring guns.
 	/// </summary>
 	private void GunsTransitionsOnButtons(){
 		if(moveForward){
 
-			StartCoroutine(NextLevelStupidShit());
+			StartCoroutine(StepSelectedGun());
 
 			// Each forward stop is the next gun's position. Gun 9 has no case, so forward does
-			// nothing at the end of the strip. selectedGun itself steps in NextLevelStupidShit.
+			// nothing at the end of the strip. selectedGun itself steps in StepSelectedGun.
 			switch(selectedGun){
 
 				case 1:
@@ -971,7 +971,7 @@ public class WeaponSelection : MonoBehaviour {
 
 		if(moveBackward){
 
-			StartCoroutine(NextLevelStupidShit());
+			StartCoroutine(StepSelectedGun());
 
 			// Backward stops mirror the forward ones. Gun 1 has no case, so the start of the strip
 			// never scrolls further back.
@@ -1041,48 +1041,48 @@ public class WeaponSelection : MonoBehaviour {
 			// This coroutine is started on every frame the key is set. The first one to finish
 			// resets "weapon" to 0 after 0.5 s, which ends the glide; the later ones only write
 			// the same 0.
-			StartCoroutine(ThisWholeGameIsStupid());
+			StartCoroutine(ClearWeaponKey());
 		}
 
 
 		if(PlayerPrefs.GetInt("weapon") == 2){
 			gunScroll.value = Mathf.Lerp(gunScroll.value, 0.107f,0.5f);
-			StartCoroutine(ThisWholeGameIsStupid());
+			StartCoroutine(ClearWeaponKey());
 		}
 
 		if(PlayerPrefs.GetInt("weapon") == 3){
 			gunScroll.value = Mathf.Lerp(gunScroll.value, 0.22f,0.5f);
-			StartCoroutine(ThisWholeGameIsStupid());
+			StartCoroutine(ClearWeaponKey());
 		}
 
 		if(PlayerPrefs.GetInt("weapon") == 4){
 			gunScroll.value = Mathf.Lerp(gunScroll.value, 0.34f,0.5f);
-			StartCoroutine(ThisWholeGameIsStupid());
+			StartCoroutine(ClearWeaponKey());
 		}
 
 		if(PlayerPrefs.GetInt("weapon") == 5){
 			gunScroll.value = Mathf.Lerp(gunScroll.value, 0.44f,0.5f);
-			StartCoroutine(ThisWholeGameIsStupid());
+			StartCoroutine(ClearWeaponKey());
 		}
 
 		if(PlayerPrefs.GetInt("weapon") == 6){
 			gunScroll.value = Mathf.Lerp(gunScroll.value, 0.562f,0.5f);
-			StartCoroutine(ThisWholeGameIsStupid());
+			StartCoroutine(ClearWeaponKey());
 		}
 
 		if(PlayerPrefs.GetInt("weapon") == 7){
 			gunScroll.value = Mathf.Lerp(gunScroll.value, 0.667f,0.5f);
-			StartCoroutine(ThisWholeGameIsStupid());
+			StartCoroutine(ClearWeaponKey());
 		}
 
 		if(PlayerPrefs.GetInt("weapon") == 8){
 			gunScroll.value = Mathf.Lerp(gunScroll.value, 0.773f,0.5f);
-			StartCoroutine(ThisWholeGameIsStupid());
+			StartCoroutine(ClearWeaponKey());
 		}
 
 		if(PlayerPrefs.GetInt("weapon") == 9){
 			gunScroll.value = Mathf.Lerp(gunScroll.value, 0.888f,0.5f);
-			StartCoroutine(ThisWholeGameIsStupid());
+			StartCoroutine(ClearWeaponKey());
 		}
 	}
 
@@ -1090,14 +1090,14 @@ public class WeaponSelection : MonoBehaviour {
 	/// It waits only if the key is nonzero when it starts, so a run that begins after the reset
 	/// does nothing.
 	/// </summary>
-	private IEnumerator ThisWholeGameIsStupid(){
+	private IEnumerator ClearWeaponKey(){
 		if(PlayerPrefs.GetInt("weapon")!=0){
 			yield return new WaitForSeconds(0.5f);
 			PlayerPrefs.SetInt("weapon",0);
 		}
 	}
 
-    private IEnumerator ThisJustGotEvenStupider()
+    private IEnumerator ClearScKey()
     {
         if (PlayerPrefs.GetInt("sc") != 0)
         {
@@ -1111,7 +1111,7 @@ public class WeaponSelection : MonoBehaviour {
 	/// selectedGun one gun the way the strip went (from 1 to 9) and clears both direction flags,
 	/// which ends the stepping in GunsTransitionsOnButtons.
 	/// </summary>
-	private IEnumerator NextLevelStupidShit(){
+	private IEnumerator StepSelectedGun(){
 		if(moveForward || moveBackward){
 			yield return new WaitForSeconds(0.25f);
 			if(moveForward && selectedGun < 9){
