@@ -16,7 +16,6 @@ public class Raycasting : MonoBehaviour {
 	public static bool bodyShot;
 	public static bool headShot;
 	public static GameObject targetparent;
-	public Vector3 temp;
 	public static int numberOfTargets;
 	float waitForChaos;
 
@@ -58,8 +57,7 @@ public class Raycasting : MonoBehaviour {
 					if (Player_Controller.shootNow) {
 						shoot = true;
 						bodyShot = true;
-						temp = hit.point;
-						target = temp;
+						target = hit.point;
 						// The hit collider must have a parent; targetparent is that parent object.
 						targetparent = hit.collider.transform.parent.gameObject;
 						waitForChaos = 4f;

@@ -14,7 +14,6 @@ public class TopBar : MonoBehaviour
     public Text cash;
     string nameOfPlayer;
     int maxXpPoints;
-    float temp;
 
     void Start ()
 	{
@@ -31,8 +30,7 @@ public class TopBar : MonoBehaviour
         experienceText.text = "Level " + PlayerPrefs.GetInt("xplevel").ToString();
         // The float cast keeps integer division from truncating the fill to 0. For example, 30 xp
         // at level 3 gives 30 / 60 = 0.5, a half-full bar.
-        temp = (float)PlayerPrefs.GetInt("xp") / maxXpPoints;
-        xpBar.fillAmount = temp;
+        xpBar.fillAmount = (float)PlayerPrefs.GetInt("xp") / maxXpPoints;
         gold.text = PlayerPrefs.GetInt("gold").ToString();
         cash.text = PlayerPrefs.GetInt("cash").ToString();
     }
